@@ -1,0 +1,4 @@
+using UnityEngine;
+using TWCore;
+using ObjectIndicate;
+using ActorStateTransition;
