@@ -1,5 +1,5 @@
 using UnityEngine;
-using HttpGameServer;
+using static HttpGameServer;
 using System;
 using System.Collections.Generic;
 
@@ -12,9 +12,8 @@ public class GuildPenaltyInfo : BaseRes
 
 	public void OpenLeaveGuildBox_fail_BlockDate()
 	{
-		// This is the hour of day of the converted local time. A value of 0 (midnight) is shown as
-		// 1.
-		int hour = Util.UtilTime.ConvertLocalTime(blockPenaltyTime).Hour;
+		// The hours left until the block ends. Less than an hour is shown as 1.
+		int hour = (Util.UtilTime.ConvertLocalTime(blockPenaltyTime) - DateTime.Now).Hours;
 		if (hour <= 0)
 			hour = 1;
 
@@ -23,7 +22,7 @@ public class GuildPenaltyInfo : BaseRes
 
 	public void OpenLeaveGuildBox_fail_MakeGuildPenalty()
 	{		
-		int hour = Util.UtilTime.ConvertLocalTime(makeGuildPenaltyTime).Hour;
+		int hour = (Util.UtilTime.ConvertLocalTime(makeGuildPenaltyTime) - DateTime.Now).Hours;
 		if (hour <= 0)
 			hour = 1;
 
@@ -32,7 +31,7 @@ public class GuildPenaltyInfo : BaseRes
 	
 	public void OpenLeaveGuildBox_fail_JoinBlockDate()
 	{
-		int hour = Util.UtilTime.ConvertLocalTime(joinPenaltyTime).Hour;
+		int hour = (Util.UtilTime.ConvertLocalTime(joinPenaltyTime) - DateTime.Now).Hours;
 		if (hour <= 0)
 			hour = 1;
 
@@ -45,8 +44,7 @@ public class GuildPenaltyInfo : BaseRes
 		return CheckPenaltyOpenBox(-1);
 	}
 	/// <summary>
-	/// The first branch returns true whenever ExistGuildSN matches, even when the block time has
-	/// passed and no notice opens. The other branch returns true only when a notice is shown.
+	/// Returns true only when a notice is shown.
 	/// </summary>
 	public bool CheckPenaltyOpenBox(long inGuildSN)
 	{
@@ -57,9 +55,8 @@ public class GuildPenaltyInfo : BaseRes
 			if (Util.UtilTime.ConvertUtcTime(blockPenaltyTime) > DateTime.UtcNow)
 			{
 				OpenLeaveGuildBox_fail_BlockDate();
+				isbox = true;
 			}
-
-			isbox = true;
 		}
 		else
 		{

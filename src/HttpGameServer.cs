@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using JsonFx.Json;
 
 using UnityEngine;
 
@@ -328,6 +327,11 @@ public partial class HttpGameServer : MonoBehaviour, IPostable
 
     public static void RequestUseHealthPotion(int gameMode, Action<Protocols_UseItem.Res> ret)
     {
+        Protocols_UseItem.Req protocol = new Protocols_UseItem.Req();
+
+        protocol.gameMode = gameMode;
+
+        Protocols_UseItem.Request(protocol, ret);
     }
     public static void RequestUseStaminaPotion(Action<Protocols_UseStaminaPotion.Res> ret)
     {

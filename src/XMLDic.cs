@@ -1,4 +1,1 @@
 using UnityEngine;
-using TWCore;
-using ObjectIndicate;
-using ActorStateTransition;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using NetLibrary;
 using Nettention.Proud;
-using Boomlagoon.JSON;
 
 namespace Guild
 {

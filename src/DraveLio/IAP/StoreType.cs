@@ -1,5 +1,4 @@
 using System.Security;
-using MiniJSON;
 
 namespace DraveLio.IAP
 {

@@ -1,0 +1,24 @@
+/// <summary>
+/// The state of the game being played: where the quest dialogue stands and the player's character.
+/// </summary>
+public static class InGameData
+{
+    public class CharacterData
+    {
+        /// <summary>The character code (1000100, 1000200 or 1000300); the first one until one is chosen.</summary>
+        public int Code = 1000100;
+    }
+
+    public class CharacterItemInfo
+    {
+        public CharacterData Character = new CharacterData();
+    }
+
+    /// <summary>The index in the dialogue table of the next line to show.</summary>
+    public static int CurrentQuestDialogCount;
+
+    /// <summary>The ChatID of the dialogue the quest is at.</summary>
+    public static int CurrentQuestID;
+
+    public static CharacterItemInfo CharItemInfo = new CharacterItemInfo();
+}
