@@ -8,30 +8,22 @@ public class CIDConnectionPopup : MonoBehaviour
 {
     private void OnClickFaceBook()
     {
-        OptionPopup option = FindOptionPopup();
-        option.Click_Connect_FaceBook();
-        Connected(option);
+        Link(option => option.Click_Connect_FaceBook());
     }
 
     private void OnClickNaver()
     {
-        OptionPopup option = FindOptionPopup();
-        option.Click_Connect_Naver();
-        Connected(option);
+        Link(option => option.Click_Connect_Naver());
     }
 
     private void OnClickGoogle()
     {
-        OptionPopup option = FindOptionPopup();
-        option.Click_Connect_Google();
-        Connected(option);
+        Link(option => option.Click_Connect_Google());
     }
 
     private void OnClickApple()
     {
-        OptionPopup option = FindOptionPopup();
-        option.Click_Connect_Apple();
-        Connected(option);
+        Link(option => option.Click_Connect_Apple());
     }
 
     private void OnClickClose()
@@ -39,13 +31,10 @@ public class CIDConnectionPopup : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    private OptionPopup FindOptionPopup()
+    private void Link(System.Action<OptionPopup> connect)
     {
-        return UIManager.Instance.Option.obj.GetComponentInChildren<OptionPopup>();
-    }
-
-    private void Connected(OptionPopup option)
-    {
+        OptionPopup option = UIManager.Instance.Option.obj.GetComponentInChildren<OptionPopup>();
+        connect(option);
         option.callbackConnect();
         gameObject.SetActive(false);
     }

@@ -11,51 +11,15 @@ namespace Raven.Net
     /// </summary>
     public static class RavenMarshaler
     {
-        public static bool Read(Message msg, out MessageTypes value)
+        /// <summary>
+        /// Every game enum the stubs read (MessageTypes, PACKET_POSITION and the error enums) is its
+        /// int value.
+        /// </summary>
+        public static bool Read<T>(Message msg, out T value) where T : struct, System.Enum
         {
             int raw;
             bool ok = Marshaler.Read(msg, out raw);
-            value = (MessageTypes)raw;
-            return ok;
-        }
-
-        public static bool Read(Message msg, out PACKET_POSITION value)
-        {
-            int raw;
-            bool ok = Marshaler.Read(msg, out raw);
-            value = (PACKET_POSITION)raw;
-            return ok;
-        }
-
-        public static bool Read(Message msg, out ErrorCode.ChatLogonFailedReason value)
-        {
-            int raw;
-            bool ok = Marshaler.Read(msg, out raw);
-            value = (ErrorCode.ChatLogonFailedReason)raw;
-            return ok;
-        }
-
-        public static bool Read(Message msg, out ErrorCode.ChatMoveChannelResult value)
-        {
-            int raw;
-            bool ok = Marshaler.Read(msg, out raw);
-            value = (ErrorCode.ChatMoveChannelResult)raw;
-            return ok;
-        }
-
-        public static bool Read(Message msg, out ErrorCode.ChatMoveChannelResult_Login value)
-        {
-            int raw;
-            bool ok = Marshaler.Read(msg, out raw);
-            value = (ErrorCode.ChatMoveChannelResult_Login)raw;
-            return ok;
-        }
-
-        public static bool Read(Message msg, out ErrorCode.StsLogonResult value)
-        {
-            int raw;
-            bool ok = Marshaler.Read(msg, out raw);
-            value = (ErrorCode.StsLogonResult)raw;
+            value = (T)System.Enum.ToObject(typeof(T), raw);
             return ok;
         }
 
