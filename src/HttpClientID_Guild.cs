@@ -12,8 +12,8 @@ public class GuildPenaltyInfo : BaseRes
 
 	public void OpenLeaveGuildBox_fail_BlockDate()
 	{
-		// The hours left until the block ends. Less than an hour is shown as 1.
-		int hour = (Util.UtilTime.ConvertLocalTime(blockPenaltyTime) - DateTime.Now).Hours;
+		// The whole hours left until the block ends. Less than an hour is shown as 1.
+		int hour = (int)(Util.UtilTime.ConvertLocalTime(blockPenaltyTime) - DateTime.Now).TotalHours;
 		if (hour <= 0)
 			hour = 1;
 
@@ -22,7 +22,7 @@ public class GuildPenaltyInfo : BaseRes
 
 	public void OpenLeaveGuildBox_fail_MakeGuildPenalty()
 	{		
-		int hour = (Util.UtilTime.ConvertLocalTime(makeGuildPenaltyTime) - DateTime.Now).Hours;
+		int hour = (int)(Util.UtilTime.ConvertLocalTime(makeGuildPenaltyTime) - DateTime.Now).TotalHours;
 		if (hour <= 0)
 			hour = 1;
 
@@ -31,7 +31,7 @@ public class GuildPenaltyInfo : BaseRes
 	
 	public void OpenLeaveGuildBox_fail_JoinBlockDate()
 	{
-		int hour = (Util.UtilTime.ConvertLocalTime(joinPenaltyTime) - DateTime.Now).Hours;
+		int hour = (int)(Util.UtilTime.ConvertLocalTime(joinPenaltyTime) - DateTime.Now).TotalHours;
 		if (hour <= 0)
 			hour = 1;
 

@@ -181,7 +181,7 @@ public partial class HttpGameServer : MonoBehaviour, IPostable
         {
             return JsonParse.Deserialize<TRes>(text);
         }
-        catch (LitJson.JsonException e)
+        catch (Exception e)
         {
             Debug.LogError("[HttpGameServer] " + protocol + " answer can't be parsed: " + e.Message);
             return null;

@@ -21,13 +21,13 @@ public class UITopBar
 
     /// <summary>
     /// Asks the server how many mails wait and shows the mark when there is any. A failed request
-    /// leaves the mark as it was.
+    /// or a refused answer leaves the mark as it was.
     /// </summary>
     public void CheckPostNewIcon()
     {
         HttpGameServer.RequestPostCount((res) =>
         {
-            if (res == null)
+            if (res == null || res.resultCode != 0)
                 return;
 
             hasNewPost = res.count > 0;

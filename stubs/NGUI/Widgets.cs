@@ -54,7 +54,7 @@ public class UIGrid : MonoBehaviour
                 continue;
             int column = maxPerLine > 0 ? index % maxPerLine : index;
             int row = maxPerLine > 0 ? index / maxPerLine : 0;
-            child.localPosition = new Vector3(cellWidth * column, -cellHeight * row, child.localPosition.z);
+            child.localPosition = new Vector3(cellWidth * column, cellHeight * -row, child.localPosition.z);
             index++;
         }
     }

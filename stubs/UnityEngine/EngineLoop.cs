@@ -180,7 +180,7 @@ namespace UnityEngine
 
         /// <summary>
         /// The "screen": every active object as an indented tree, with each label's text, sprite name
-        /// and texture name.
+        /// and texture name, a widget's size when it is set, and a local position that is not zero.
         /// </summary>
         public static string Dump()
         {
@@ -197,16 +197,24 @@ namespace UnityEngine
             sb.Append(new string(' ', depth * 2)).Append(go.name);
             UILabel label = go.GetComponent<UILabel>();
             if (label != null)
-                sb.Append(" [label: ").Append(label.text).Append(']');
+                sb.Append(" [label: ").Append(label.text).Append(Size(label)).Append(']');
             UISprite sprite = go.GetComponent<UISprite>();
             if (sprite != null)
-                sb.Append(" [sprite: ").Append(sprite.spriteName).Append(']');
+                sb.Append(" [sprite: ").Append(sprite.spriteName).Append(Size(sprite)).Append(']');
             UITexture texture = go.GetComponent<UITexture>();
             if (texture != null && texture.mainTexture != null)
-                sb.Append(" [texture: ").Append(texture.mainTexture.name).Append(']');
+                sb.Append(" [texture: ").Append(texture.mainTexture.name).Append(Size(texture)).Append(']');
+            Vector3 p = go.transform.localPosition;
+            if (p.x != 0 || p.y != 0 || p.z != 0)
+                sb.Append(FormattableString.Invariant($" @({p.x},{p.y}")).Append(p.z != 0 ? FormattableString.Invariant($",{p.z})") : ")");
             sb.AppendLine();
             foreach (Transform child in go.transform.children)
                 Dump(sb, child.gameObject, depth + 1);
+        }
+
+        private static string Size(UIWidget widget)
+        {
+            return widget.width != 0 || widget.height != 0 ? " " + widget.width + "x" + widget.height : "";
         }
     }
 }

@@ -75,6 +75,10 @@ namespace Raven.Tests
             Assert.True(penalty.CheckPenaltyOpenBox(77));
             Assert.Equal(string.Format(StringTable.Get("Guild_Penalty_Time"), 5), TestScene.MessageBoxText());
 
+            penalty.blockPenaltyTime = FromNow(new TimeSpan(30, 10, 0));
+            Assert.True(penalty.CheckPenaltyOpenBox(77));
+            Assert.Equal(string.Format(StringTable.Get("Guild_Penalty_Time"), 30), TestScene.MessageBoxText());
+
             penalty.blockPenaltyTime = FromNow(TimeSpan.FromMinutes(20));
             Assert.True(penalty.CheckPenaltyOpenBox(77));
             Assert.Equal(string.Format(StringTable.Get("Guild_Penalty_Time"), 1), TestScene.MessageBoxText());

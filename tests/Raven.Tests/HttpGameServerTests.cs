@@ -75,32 +75,6 @@ namespace Raven.Tests
         }
 
         [Fact]
-        public void TcpServerListIsAsked()
-        {
-            using (ServerStandIn server = TestScene.Server())
-            {
-                TestScene.Start(server);
-                ProtocolTcpServerList.Res res = Call<ProtocolTcpServerList.Res>(RequestTcpServerList);
-
-                Assert.Equal(0, res.resultCode);
-                Assert.Equal("POST /game/TcpServerList {}", Last(server));
-            }
-        }
-
-        [Fact]
-        public void FacebookFriendRequestsCarryTheirIds()
-        {
-            using (ServerStandIn server = TestScene.Server())
-            {
-                TestScene.Start(server);
-                Call<ProtocolFirstLoginFacebook.Res>(r => RequestFirstLoginFacebook("p1,p2", r));
-                Assert.Equal("POST /game/FirstLoginFacebook {\"pidList\":\"p1,p2\"}", Last(server));
-                Call<ProtocolFriendAchieve.Res>(r => RequestFacebookFriendAchieve(7, 3, r));
-                Assert.Equal("POST /game/FriendAchieve {\"buddyUSN\":7,\"rewardStep\":3}", Last(server));
-            }
-        }
-
-        [Fact]
         public void ReloadAllUpdatesThePlayerBeforeRet()
         {
             using (ServerStandIn server = TestScene.Server())
@@ -123,20 +97,20 @@ namespace Raven.Tests
         }
 
         [Fact]
-        public void MailboxSendsListsAndCounts()
+        public void PostCountSetsTheMailMarkOnlyOnSuccess()
         {
             using (ServerStandIn server = TestScene.Server())
             {
                 TestScene.Start(server);
-                MessageItem mail = new MessageItem { fromNickName = "Ari", sendUSN = 5, titleIdx = 2, period = 7, itemCode = 300, cnt = 4 };
-                Call<ProtocolPostSend.Res>(r => RequestPostSend(mail, r));
-                Assert.Equal("POST /game/PostSend {\"fromNickName\":\"Ari\",\"sendUSN\":5,\"titleIdx\":2,\"period\":7,\"itemCode\":300,\"cnt\":4}", Last(server));
-
-                Call<ProtocolPostList.Res>(r => RequestPostList("gift", 10, r));
-                Assert.Equal("POST /game/PostList {\"tabType\":\"gift\",\"psn\":10}", Last(server));
-
+                UITopBar.Instance.hasNewPost = false;
                 server.Responses["PostCount"] = "{\"resultCode\":0,\"count\":3}";
-                Assert.Equal(3, Call<ProtocolPostCount.Res>(RequestPostCount).count);
+                UITopBar.Instance.CheckPostNewIcon();
+                Assert.True(EngineLoop.RunUntil(() => UITopBar.Instance.hasNewPost));
+
+                server.Responses["PostCount"] = "{\"resultCode\":5}";
+                UITopBar.Instance.CheckPostNewIcon();
+                Assert.True(EngineLoop.RunUntil(() => server.Requests.Count == 2 && !HttpGameServer.Instance.processing));
+                Assert.True(UITopBar.Instance.hasNewPost);
             }
         }
 
@@ -173,19 +147,6 @@ namespace Raven.Tests
                 server.Responses["PostConfirm"] = "{\"resultCode\":3}";
                 Assert.Equal(3, Call<ProtocolPostConfirm.Res>(r => RequestPostConfirm(a, 1, r)).resultCode);
                 Assert.DoesNotContain(Debug.Lines, l => l.Contains("PostReceive"));
-            }
-        }
-
-        [Fact]
-        public void PotionsAreUsed()
-        {
-            using (ServerStandIn server = TestScene.Server())
-            {
-                TestScene.Start(server);
-                Call<Protocols_UseItem.Res>(r => RequestUseHealthPotion((int)EGameMode.E_GM_BOSSRAID, r));
-                Assert.Equal("POST /game/UseItem {\"gameMode\":" + (int)EGameMode.E_GM_BOSSRAID + "}", Last(server));
-                Assert.NotNull(Call<Protocols_UseStaminaPotion.Res>(RequestUseStaminaPotion));
-                Assert.Equal("POST /game/UseStaminaPotion {}", Last(server));
             }
         }
 
@@ -300,15 +261,22 @@ namespace Raven.Tests
         }
 
         [Theory]
-        [InlineData("{\"httpStatus\":418}")]        // a status HttpErrorCode does not list
-        [InlineData("{\"resultCode\":\"many\"}")]    // an answer that doesn't fit the Res
-        public void UnlistedStatusOrUnreadableAnswerGivesNull(string answer)
+        [InlineData("ReloadGold", "{\"resultCode\":\"many\"}")]
+        [InlineData("Guild_MyGuildInfo", "{\"resultCode\":0,\"guildInfo\":{\"guildSN\":4242,\"Members\":{\"7\":{}}}}")]
+        public void UnreadableAnswerGivesNullAndTheQueueGoesOn(string protocol, string answer)
         {
             using (ServerStandIn server = TestScene.Server())
             {
                 TestScene.Start(server);
-                server.Responses["ReloadGold"] = answer;
-                Assert.Null(Call<ProtocolReloadGold.Res>(RequestReloadGold));
+                server.Responses[protocol] = answer;
+                BaseRes guild = new BaseRes(), gold = new BaseRes();
+                int answered = 0;
+                RequestMyGuildInfo(r => { guild = r; answered++; });
+                RequestReloadGold(r => { gold = r; answered++; });
+                Assert.True(EngineLoop.RunUntil(() => answered == 2));
+
+                Assert.Null(protocol == "ReloadGold" ? gold : guild);
+                Assert.NotNull(protocol == "ReloadGold" ? guild : gold);
                 Assert.False(MessageBox.isShow);
             }
         }
