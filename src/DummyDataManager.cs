@@ -7,7 +7,6 @@ public class DummyDataManager
 {
     public class UserInfo
     {
-        public long usn;
         public string nickName = string.Empty;
     }
 

@@ -124,13 +124,10 @@ public partial class HttpGameServer
 
         public class Res : BaseRes
         {
-            // The psns the server confirmed; none listed means all that were sent.
-            public List<long> psnList;
         }
 
         /// <summary>
-        /// itemTable is not sent: each confirmed item is looked up in it by psn and logged. The
-        /// confirmed psns are those the answer lists, or the whole psnList when it lists none.
+        /// itemTable is not sent: on success each psn of psnList is looked up in it and logged.
         /// </summary>
         public static void Request(Dictionary<long, ReceiveItem> itemTable, Req protocol, Action<Res> ret)
         {
@@ -138,8 +135,7 @@ public partial class HttpGameServer
             {
                 if (Succeeded(res))
                 {
-                    List<long> confirmed = res.psnList != null ? res.psnList : protocol.psnList;
-                    foreach (long psn in confirmed)
+                    foreach (long psn in protocol.psnList)
                     {
                         ReceiveItem item;
                         if (itemTable.TryGetValue(psn, out item))

@@ -37,9 +37,6 @@ public class Recv_GuildMemberEntity
 {
     public long usn;
     public string nickName;
-    public int level;
-    public int grade;
-    public long loginDate;
 }
 
 /// <summary>
@@ -49,16 +46,10 @@ public class GuildMemberEntity
 {
     public long usn;
     public string nickName = string.Empty;
-    public int level;
-    public int grade;
-    public long loginDate;
 
     public void SetData(Recv_GuildMemberEntity info)
     {
         usn = info.usn;
         nickName = info.nickName != null ? info.nickName : string.Empty;
-        level = info.level;
-        grade = info.grade;
-        loginDate = info.loginDate;
     }
 }

@@ -116,7 +116,6 @@ public class OptionManager
     public bool IsEnableEffectSound
     {
         get { return GetBool(KEY_EFFECT); }
-        set { SetBool(KEY_EFFECT, value); }
     }
 
     /// <summary>0 Auto, 1 Short, 2 Middle, 3 Long.</summary>

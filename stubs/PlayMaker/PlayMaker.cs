@@ -2,20 +2,11 @@
 // events to, FsmInt and FsmEvent, and the editor attributes the actions carry. Fsm.RunState runs an
 // action as a state does: enter, an update each engine frame until it finishes, exit.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace HutongGames.PlayMaker
 {
-    public class FsmEvent
-    {
-        public string Name;
-
-        public FsmEvent(string name)
-        {
-            Name = name;
-        }
-    }
+    public class FsmEvent { }
 
     public class FsmInt
     {
@@ -29,12 +20,13 @@ namespace HutongGames.PlayMaker
 
     public class Fsm
     {
-        /// <summary>The events the state's actions sent, in order.</summary>
-        public readonly List<FsmEvent> SentEvents = new List<FsmEvent>();
+        private FsmStateAction active;
 
+        /// <summary>An event leaves the active state, as its transition does.</summary>
         public void Event(FsmEvent fsmEvent)
         {
-            SentEvents.Add(fsmEvent);
+            if (active != null)
+                active.Finish();
         }
 
         /// <summary>
@@ -43,6 +35,7 @@ namespace HutongGames.PlayMaker
         public int RunState(FsmStateAction action, int maxFrames = 10000)
         {
             action.Fsm = this;
+            active = action;
             action.Finished = false;
             action.OnEnter();
             int frames = 0;
@@ -53,6 +46,7 @@ namespace HutongGames.PlayMaker
                 action.OnUpdate();
             }
             action.OnExit();
+            active = null;
             return frames;
         }
     }
@@ -74,7 +68,6 @@ namespace HutongGames.PlayMaker
 
     public enum UIHint
     {
-        None,
         FsmInt,
     }
 

@@ -63,11 +63,6 @@ namespace UnityEngine
             values = null;
         }
 
-        public static bool HasKey(string key)
-        {
-            return Values.ContainsKey(key);
-        }
-
         public static int GetInt(string key, int defaultValue = 0)
         {
             string value;

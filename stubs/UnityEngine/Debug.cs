@@ -18,11 +18,6 @@ namespace UnityEngine
             lines.Add("[Log] " + message);
         }
 
-        public static void LogWarning(object message)
-        {
-            lines.Add("[Warning] " + message);
-        }
-
         public static void LogError(object message)
         {
             lines.Add("[Error] " + message);

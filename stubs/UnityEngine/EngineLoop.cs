@@ -62,11 +62,6 @@ namespace UnityEngine
 
         /// <summary>Engine seconds per frame.</summary>
         public static float deltaTime = 0.1f;
-
-        public static float time
-        {
-            get { return (float)clock; }
-        }
     }
 
     public static class Input
@@ -78,8 +73,6 @@ namespace UnityEngine
     public static class EngineLoop
     {
         private static readonly List<Coroutine> running = new List<Coroutine>();
-
-        public static int frameCount { get; private set; }
 
         /// <summary>
         /// Runs a coroutine up to its first yield at once, as Unity does, then frame by frame.
@@ -99,7 +92,6 @@ namespace UnityEngine
         /// </summary>
         public static void Frame()
         {
-            frameCount++;
             Time.clock += Time.deltaTime;
             foreach (GameObject root in GameObject.sceneRoots.ToArray())
             {
@@ -110,10 +102,10 @@ namespace UnityEngine
                     foreach (Component c in go.components.ToArray())
                     {
                         AudioSource audio = c as AudioSource;
-                        if (audio != null && audio.enabled)
+                        if (audio != null)
                             audio.Advance(Time.deltaTime);
                         MonoBehaviour mb = c as MonoBehaviour;
-                        if (mb == null || !mb.enabled)
+                        if (mb == null)
                             continue;
                         if (!mb.started)
                         {

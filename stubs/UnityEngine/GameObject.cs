@@ -66,8 +66,6 @@ namespace UnityEngine
         public int layer;
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name, params Type[] components) : this(name, true)
         {
             foreach (Type type in components)
@@ -261,10 +259,7 @@ namespace UnityEngine
         internal virtual void CallAwake() { }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { }
 
     public class MonoBehaviour : Behaviour
     {

@@ -19,11 +19,6 @@ namespace UnityEngine
             this.y = y;
             this.z = z;
         }
-
-        public override string ToString()
-        {
-            return string.Format("({0}, {1}, {2})", x, y, z);
-        }
     }
 
     /// <summary>

@@ -13,19 +13,16 @@ namespace UnityEngine
 
         private readonly Task task;
 
-        public string url { get; private set; }
         public string text { get; private set; }
         public string error { get; private set; }
 
         public WWW(string url)
         {
-            this.url = url;
             task = Send(new HttpRequestMessage(HttpMethod.Get, url));
         }
 
         public WWW(string url, byte[] postData, Dictionary<string, string> headers)
         {
-            this.url = url;
             HttpRequestMessage request = new HttpRequestMessage(HttpMethod.Post, url);
             request.Content = new ByteArrayContent(postData);
             foreach (KeyValuePair<string, string> header in headers)
@@ -34,11 +31,6 @@ namespace UnityEngine
                     request.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
             }
             task = Send(request);
-        }
-
-        public bool isDone
-        {
-            get { return task.IsCompleted; }
         }
 
         private async Task Send(HttpRequestMessage request)

@@ -142,7 +142,7 @@ namespace Raven.Tests
         public void VoiceStaysSilentWithEffectSoundOff()
         {
             StartAt(0);
-            OptionManager.Instance.IsEnableEffectSound = false;
+            OptionManager.Instance.SetEffectEnable(false);
 
             DialogThreeLine action = Enter(1000100);
             EngineLoop.Run(15);

@@ -90,7 +90,6 @@ namespace Raven.Tests
                 }));
 
                 Assert.Equal("Bo/Gold", seen);
-                Assert.Equal(42, DummyDataManager.Instance.DefalutUserInfo.usn);
                 Call<ProtocolRechargeLife.Res>(RequestRechargeLife);
                 Assert.Equal("POST /game/RechargeLife {}", Last(server));
             }
@@ -132,16 +131,9 @@ namespace Raven.Tests
                 Assert.Equal("POST /game/PostSelectConfirm {\"psn\":12,\"choiceItemCode\":900,\"itemCode\":501,\"optionCnt\":3,\"optionType1\":1,\"optionType2\":2,\"optionType3\":3}", Last(server));
                 Assert.True(Logged("PostReceive 12,501,1"));
 
-                // No list in the answer: every psn sent is confirmed.
                 Call<ProtocolPostConfirmAll.Res>(r => RequestPostConfirmAll(new List<ReceiveItem> { a, c }, r));
                 Assert.Equal("POST /game/PostConfirmAll {\"psnList\":[11,13]}", Last(server));
                 Assert.True(Logged("PostReceive 13,502,9"));
-
-                // The answer's list names the confirmed ones.
-                Debug.Lines.Clear();
-                server.Responses["PostConfirmAll"] = "{\"resultCode\":0,\"psnList\":[13]}";
-                Call<ProtocolPostConfirmAll.Res>(r => RequestPostConfirmAll(new List<ReceiveItem> { a, c }, r));
-                Assert.Equal(new[] { "[Log] [FenretoLog] PostReceive 13,502,9" }, Debug.Lines.Where(l => l.Contains("PostReceive")));
 
                 Debug.Lines.Clear();
                 server.Responses["PostConfirm"] = "{\"resultCode\":3}";

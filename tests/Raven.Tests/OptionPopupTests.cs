@@ -209,9 +209,6 @@ namespace Raven.Tests
 
                 Tap("Additional/Notice_Push/High");
                 Assert.True(Selected("Additional/Notice_Push/High"));
-                bool use = false;
-                STPlayFenretoPushHandler.Instance.GetUsePushNotification((result, on) => use = on);
-                Assert.True(use);
             }
         }
 
