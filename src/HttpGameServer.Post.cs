@@ -122,9 +122,7 @@ public partial class HttpGameServer
             public List<long> psnList;
         }
 
-        public class Res : BaseRes
-        {
-        }
+        public class Res : BaseRes { }
 
         /// <summary>
         /// itemTable is not sent: on success each psn of psnList is looked up in it and logged.
