@@ -241,7 +241,7 @@ public class DialogThreeLine : FsmStateAction
 				break;
 			}
 
-			if(chatdata[FirstChatIdx.Value -1].ChatID != chatdata[FirstChatIdx.Value].ChatID)
+			if(FirstChatIdx.Value >= chatdata.Length || chatdata[FirstChatIdx.Value -1].ChatID != chatdata[FirstChatIdx.Value].ChatID)
 			{
 				break;
 			}
@@ -277,7 +277,7 @@ public class DialogThreeLine : FsmStateAction
 				InGameData.CurrentQuestID = chatdata[FirstChatIdx.Value].ChatID;
 		}
 		else
-			InGameData.CurrentQuestID = chatdata[FirstChatIdx.Value].ChatID;
+			InGameData.CurrentQuestID = chatdata[chatdata.Length - 1].ChatID;
 		
 		//voice
 		string strVoice = chatdata[FirstChatIdx.Value - 1].ChatID.ToString();
@@ -334,7 +334,7 @@ public class DialogThreeLine : FsmStateAction
 			}
 		}
 
-		if(null == voiceSource || PlayerPrefs.GetInt(DialogThreeLine.VOICEPACK_AUTOPLAY) == 0)
+		if(null == voiceSource || PlayerPrefs.GetInt(DialogThreeLine.VOICEPACK_AUTOPLAY, 1) == 0)
 		{
 			if(chatdata[FirstChatIdx.Value - 1].ChatID == 10204037)
 			{
@@ -547,7 +547,7 @@ public class DialogThreeLine : FsmStateAction
 	public void DialogueCountAdd()
 	{
 		InGameData.CurrentQuestDialogCount = FirstChatIdx.Value;
-		if(chatdata[FirstChatIdx.Value].ChatID != chatdata[FirstChatIdx.Value + 1].ChatID)
+		if(chatdata.Length > FirstChatIdx.Value + 1 && chatdata[FirstChatIdx.Value].ChatID != chatdata[FirstChatIdx.Value + 1].ChatID)
 		{
 			InGameData.CurrentQuestID = chatdata[FirstChatIdx.Value + 1].ChatID;
 		}
@@ -678,9 +678,9 @@ public class DialogThreeLine : FsmStateAction
 				AutoPlayBtn.SetActive(true);
 				AutoPlayOn.SetActive(true);
 				AutoPlayOff.SetActive(false);
-				NextBtn.SetActive(true);
-				FinishBtn.SetActive(true);
-				AcceptBtn.SetActive(true);
+				NextBtn.SetActive(ButtonID.Value == 1);
+				FinishBtn.SetActive(ButtonID.Value == 2);
+				AcceptBtn.SetActive(ButtonID.Value == 3);
 				break;
 			}
 		}

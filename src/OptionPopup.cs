@@ -688,12 +688,12 @@ public class OptionPopup : MonoBehaviour
     }
 
     /// <summary>
-    /// Quest mode ignores camera clicks. The toggle is selected by index rather than by the clicked
-    /// object.
+    /// Quest mode, and the in-game modes that build no camera toggle, ignore camera clicks. The
+    /// toggle is selected by index rather than by the clicked object.
     /// </summary>
     private void OnClickCamera(MessageArg _arg)
     {
-        if (GlobalVar.GameMode == EGameMode.E_GM_QUEST) return;
+        if (GlobalVar.GameMode == EGameMode.E_GM_QUEST || m_cCamera == null) return;
 
         string name = _arg.gameObject.name;
 

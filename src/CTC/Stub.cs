@@ -38,9 +38,11 @@ namespace CTC
 		private const string RmiName_First = "CtoC_BroadcastChannelChatMessage";
 		private const string RmiName_CtoC_BroadcastItemAcquireMessage = "CtoC_BroadcastItemAcquireMessage";
 		private const string RmiName_CtoC_BroadcastGuildChatMessage = "CtoC_BroadcastGuildChatMessage";
+		private const string RmiName_CtoC_BroadcastRaidInviteChannel = "CtoC_BroadcastRaidInviteChannel";
+		private const string RmiName_CtoC_BroadcastRaidInviteUser = "CtoC_BroadcastRaidInviteUser";
 
 		/// <summary>
-		/// Dispatches channel chat, item-acquire and guild chat broadcasts. An unknown ID rewinds
+		/// Dispatches channel chat, item-acquire, guild chat and raid-invite broadcasts. An unknown ID rewinds
 		/// the read offset and returns false, so another stub can try the message.
 		/// </summary>
 		public override bool ProcessReceivedMessage(ReceivedMessage pa,object hostTag)
@@ -250,6 +252,116 @@ namespace CTC
 							AfterRmiSummary __info = new AfterRmiSummary();
 							__info.rmiID = Common.CtoC_BroadcastGuildChatMessage;
 							__info.rmiName = RmiName_CtoC_BroadcastGuildChatMessage;
+							__info.hostID = remote;
+							__info.hostTag = hostTag;
+							__info.elapsedTime = PreciseCurrentTime.GetTimeMs() - __timeBeforeEntercall;
+							AfterRmiInvocation(__info);
+						}
+					}
+					break;
+					case Common.CtoC_BroadcastRaidInviteChannel:
+					{
+						
+						RmiContext __ctx = new RmiContext();
+						__ctx.sentFrom = pa.RemoteHostID;
+						__ctx.relayed = pa.IsRelayed;
+						__ctx.hostTag = hostTag;
+						__ctx.encryptMode = pa.EncryptMode;
+						__ctx.compressMode = pa.CompressMode;
+						Raven.Net.MessageTypes type;
+						Raven.Net.RavenMarshaler.Read(__msg,out type);
+						TcpChatPacket.PacketRaidInvite param;
+						Raven.Net.RavenMarshaler.Read(__msg,out param);
+						Raven.Net.PACKET_POSITION position;
+						Raven.Net.RavenMarshaler.Read(__msg,out position);
+
+						core.PostCheckReadMessage(__msg,RmiName_CtoC_BroadcastRaidInviteChannel);
+					
+						if(enableNotifyCallFromStub)
+                        {
+                            string __strParameters = string.Empty;
+                            __strParameters += ((System.Enum)type).ToString()+",";
+                            __strParameters += param.ToString()+",";
+                            __strParameters += ((System.Enum)position).ToString()+",";
+                            NotifyCallFromStub(Common.CtoC_BroadcastRaidInviteChannel, RmiName_CtoC_BroadcastRaidInviteChannel, __strParameters);
+                        }
+
+						if(enableStubProfiling)
+						{
+							BeforeRmiSummary __info = new BeforeRmiSummary();
+							__info.rmiID = Common.CtoC_BroadcastRaidInviteChannel;
+							__info.rmiName = RmiName_CtoC_BroadcastRaidInviteChannel;
+							__info.hostID = remote;
+							__info.hostTag = hostTag;
+							BeforeRmiInvocation(__info);
+						}
+
+						long __timeBeforeEntercall = PreciseCurrentTime.GetTimeMs();
+						if(!CtoC_BroadcastRaidInviteChannel(remote,__ctx,type,param,position) )
+						{
+							core.ShowNotImplementedRmiWarning(RmiName_CtoC_BroadcastRaidInviteChannel);
+						}
+					
+						if(enableStubProfiling)
+						{
+							AfterRmiSummary __info = new AfterRmiSummary();
+							__info.rmiID = Common.CtoC_BroadcastRaidInviteChannel;
+							__info.rmiName = RmiName_CtoC_BroadcastRaidInviteChannel;
+							__info.hostID = remote;
+							__info.hostTag = hostTag;
+							__info.elapsedTime = PreciseCurrentTime.GetTimeMs() - __timeBeforeEntercall;
+							AfterRmiInvocation(__info);
+						}
+					}
+					break;
+					case Common.CtoC_BroadcastRaidInviteUser:
+					{
+						
+						RmiContext __ctx = new RmiContext();
+						__ctx.sentFrom = pa.RemoteHostID;
+						__ctx.relayed = pa.IsRelayed;
+						__ctx.hostTag = hostTag;
+						__ctx.encryptMode = pa.EncryptMode;
+						__ctx.compressMode = pa.CompressMode;
+						Raven.Net.MessageTypes type;
+						Raven.Net.RavenMarshaler.Read(__msg,out type);
+						TcpChatPacket.PacketRaidInvite param;
+						Raven.Net.RavenMarshaler.Read(__msg,out param);
+						Raven.Net.PACKET_POSITION position;
+						Raven.Net.RavenMarshaler.Read(__msg,out position);
+
+						core.PostCheckReadMessage(__msg,RmiName_CtoC_BroadcastRaidInviteUser);
+					
+						if(enableNotifyCallFromStub)
+                        {
+                            string __strParameters = string.Empty;
+                            __strParameters += ((System.Enum)type).ToString()+",";
+                            __strParameters += param.ToString()+",";
+                            __strParameters += ((System.Enum)position).ToString()+",";
+                            NotifyCallFromStub(Common.CtoC_BroadcastRaidInviteUser, RmiName_CtoC_BroadcastRaidInviteUser, __strParameters);
+                        }
+
+						if(enableStubProfiling)
+						{
+							BeforeRmiSummary __info = new BeforeRmiSummary();
+							__info.rmiID = Common.CtoC_BroadcastRaidInviteUser;
+							__info.rmiName = RmiName_CtoC_BroadcastRaidInviteUser;
+							__info.hostID = remote;
+							__info.hostTag = hostTag;
+							BeforeRmiInvocation(__info);
+						}
+
+						long __timeBeforeEntercall = PreciseCurrentTime.GetTimeMs();
+						if(!CtoC_BroadcastRaidInviteUser(remote,__ctx,type,param,position) )
+						{
+							core.ShowNotImplementedRmiWarning(RmiName_CtoC_BroadcastRaidInviteUser);
+						}
+					
+						if(enableStubProfiling)
+						{
+							AfterRmiSummary __info = new AfterRmiSummary();
+							__info.rmiID = Common.CtoC_BroadcastRaidInviteUser;
+							__info.rmiName = RmiName_CtoC_BroadcastRaidInviteUser;
 							__info.hostID = remote;
 							__info.hostTag = hostTag;
 							__info.elapsedTime = PreciseCurrentTime.GetTimeMs() - __timeBeforeEntercall;

@@ -37,16 +37,12 @@ namespace GlobalEnums
 		eNone
 	}
 
-	/// <summary>
-	/// eNon equals eFrozenSurveillant (3), so they compare equal and cannot both be case labels in
-	/// one switch.
-	/// </summary>
 	public enum eBossRaidType
 	{
 		eDragon = 1,
 		eGiantWorm,
 		eFrozenSurveillant,
-		eNon = 3
+		eNon = 0
 	}
 
 	public enum TCP_SERVER_TYPE

@@ -74,6 +74,11 @@ namespace Raven.Tests
                 Enter(1000100);
                 Assert.Equal(step, new[] { InGameData.CurrentQuestDialogCount, InGameData.CurrentQuestID });
             }
+
+            // The table's last row ends the page and the table.
+            InGameData.CurrentQuestDialogCount = 11;
+            Enter(1000100);
+            Assert.Equal(new[] { 12, 1000005 }, new[] { InGameData.CurrentQuestDialogCount, InGameData.CurrentQuestID });
         }
 
         [Fact]
@@ -183,6 +188,7 @@ namespace Raven.Tests
         public void TimedLinesFinishOnTheirTimerOrAKey()
         {
             StartAt(9);
+            PlayerPrefs.SetInt(DialogThreeLine.VOICEPACK_AUTOPLAY, 0);   // auto-play off
             InGameData.CharItemInfo.Character.Code = 1000100;
             Assert.Equal(18, new Fsm().RunState(new DialogThreeLine { ButtonID = 1 }, 100));   // 1.8 s
 
@@ -194,6 +200,7 @@ namespace Raven.Tests
             EngineLoop.Tap("Top(Clone)/Dialog(Clone)/ChatPanel/NextButton");
             action.OnUpdate();
             Assert.True(action.Finished);
+            PlayerPrefs.SetInt(DialogThreeLine.VOICEPACK_AUTOPLAY, 1);
         }
 
         [Fact]

@@ -170,6 +170,14 @@ namespace Raven.Tests
             Assert.False(Selected("Game/Camera/Short"));
             Tap("Game/ViewOff/Low");
             Assert.False(OptionManager.Instance._isSleepTimeout);
+
+            // A boss raid builds no camera toggle, so its camera row ignores taps too.
+            TestScene.Start();
+            GlobalVar.InGame = true;
+            GlobalVar.GameMode = EGameMode.E_GM_BOSSRAID;
+            Open();
+            Tap("Game/Camera/Long");
+            Assert.Equal(0, OptionManager.Instance.GetIntCameraOption());
         }
 
         [Fact]

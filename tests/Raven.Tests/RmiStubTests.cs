@@ -57,6 +57,37 @@ namespace Raven.Tests
         }
 
         [Fact]
+        public void Ctc_RaidInvites_ReachTheirOwnHandlers()
+        {
+            CTC.Stub stub = new CTC.Stub();
+            List<string> got = new List<string>();
+            stub.CtoC_BroadcastRaidInviteChannel = (remote, ctx, type, param, position) => { got.Add("channel " + param.nickName); return true; };
+            stub.CtoC_BroadcastRaidInviteUser = (remote, ctx, type, param, position) =>
+            {
+                got.Add(string.Join(" ", "user", param.usn, param.nickName, param.hostLevel, param.RaidType1, param.RaidType2, param.RaidRoomNumber, param.GuestUsn, position));
+                return true;
+            };
+            foreach (RmiID id in new[] { CTC.Common.CtoC_BroadcastRaidInviteChannel, CTC.Common.CtoC_BroadcastRaidInviteUser })
+            {
+                Assert.True(stub.ProcessReceivedMessage(Received(id, m =>
+                {
+                    Marshaler.Write(m, (int)MessageTypes.MessageType_Guild);
+                    Marshaler.Write(m, 5L);
+                    Marshaler.Write(m, "host");
+                    Marshaler.Write(m, 40);
+                    Marshaler.Write(m, 1);
+                    Marshaler.Write(m, 2);
+                    Marshaler.Write(m, 900L);
+                    Marshaler.Write(m, 6L);
+                    Marshaler.Write(m, (int)PACKET_POSITION.SERVER_CLIENT);
+                }), null));
+            }
+
+            Assert.Equal(new[] { "channel host", "user 5 host 40 1 2 900 6 SERVER_CLIENT" }, got);
+            Assert.Empty(stub.core.Warnings);
+        }
+
+        [Fact]
         public void ChatC2S_RequestMoveChannelLogin_HandlerGetsSessionAndChannel()
         {
             ChatC2S.Stub stub = new ChatC2S.Stub();

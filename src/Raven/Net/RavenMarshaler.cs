@@ -55,6 +55,18 @@ namespace Raven.Net
                 && Marshaler.Read(msg, out value.CurrentTime);
         }
 
+        public static bool Read(Message msg, out TcpChatPacket.PacketRaidInvite value)
+        {
+            value = new TcpChatPacket.PacketRaidInvite();
+            return Marshaler.Read(msg, out value.usn)
+                && Marshaler.Read(msg, out value.nickName)
+                && Marshaler.Read(msg, out value.hostLevel)
+                && Marshaler.Read(msg, out value.RaidType1)
+                && Marshaler.Read(msg, out value.RaidType2)
+                && Marshaler.Read(msg, out value.RaidRoomNumber)
+                && Marshaler.Read(msg, out value.GuestUsn);
+        }
+
         public static bool Read(Message msg, out TcpChatPacket.PacketDateTime value)
         {
             value = new TcpChatPacket.PacketDateTime();
