@@ -180,18 +180,18 @@ public class DialogThreeLine : FsmStateAction
 
 			switch(InGameData.CharItemInfo.Character.Code)
 			{
-			case 1000100:	// 호걸
+			case (int)eCharacterCode.E_LUKE:	// 호걸
 				strChat = chatdata[FirstChatIdx.Value].Chat_H;
 				break;
-			case 1000200:	// 은초
+			case (int)eCharacterCode.E_NYEL:	// 은초
 				strChat = chatdata[FirstChatIdx.Value].Chat_E;
 				break;
-			case 1000300:	// 바람
+			case (int)eCharacterCode.E_BANGO:	// 바람
 				strChat = chatdata[FirstChatIdx.Value].Chat_B;
 				break;
 			}
 			
-			if(chatdata[FirstChatIdx.Value].NPCID == 1)
+			if(chatdata[FirstChatIdx.Value].NPCID == INFO_MESSAGE_ID)
 			{
 				int nCount = 1;
 				if(chatdata[FirstChatIdx.Value].Type.Contains("Message2"))
@@ -286,13 +286,13 @@ public class DialogThreeLine : FsmStateAction
 		{
 			switch(InGameData.CharItemInfo.Character.Code)
 			{
-			case 1000100:	// 호걸
+			case (int)eCharacterCode.E_LUKE:	// 호걸
 				strVoice += "H";
 				break;
-			case 1000200:	// 은초
+			case (int)eCharacterCode.E_NYEL:	// 은초
 				strVoice += "E";
 				break;
-			case 1000300:	// 바람
+			case (int)eCharacterCode.E_BANGO:	// 바람
 				strVoice += "B";
 				break;
 			}
@@ -341,13 +341,13 @@ public class DialogThreeLine : FsmStateAction
 				infoOnly = true;
 				switch(InGameData.CharItemInfo.Character.Code)
 				{
-				case 1000100:	// 호걸
+				case (int)eCharacterCode.E_LUKE:	// 호걸
 					time = 1.8f;
 					break;
-				case 1000200:	// 은초
+				case (int)eCharacterCode.E_NYEL:	// 은초
 					time = 2.2f;
 					break;
-				case 1000300:	// 바람
+				case (int)eCharacterCode.E_BANGO:	// 바람
 					time = 1.9f;
 					break;
 				}
@@ -358,13 +358,13 @@ public class DialogThreeLine : FsmStateAction
 				infoOnly = true;
 				switch(InGameData.CharItemInfo.Character.Code)
 				{
-				case 1000100:	// 호걸
+				case (int)eCharacterCode.E_LUKE:	// 호걸
 					time = 1.0f;
 					break;
-				case 1000200:	// 은초
+				case (int)eCharacterCode.E_NYEL:	// 은초
 					time = 1.1f;
 					break;
-				case 1000300:	// 바람
+				case (int)eCharacterCode.E_BANGO:	// 바람
 					time = 1.4f;
 					break;
 				}

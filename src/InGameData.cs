@@ -5,8 +5,8 @@ public static class InGameData
 {
     public class CharacterData
     {
-        /// <summary>The character code (1000100, 1000200 or 1000300); the first one until one is chosen.</summary>
-        public int Code = 1000100;
+        /// <summary>The character code (an eCharacterCode); the first one until one is chosen.</summary>
+        public int Code = (int)eCharacterCode.E_LUKE;
     }
 
     public class CharacterItemInfo
