@@ -298,7 +298,7 @@ public class DialogThreeLine : FsmStateAction
 			}
 		}
 		
-		AudioClip clip = (AudioClip)AssetBundleManager.Instance.GetStoryVoice(strVoice);
+		AudioClip clip = AssetBundleManager.Instance.GetStoryVoice(strVoice);
 
 		if(null == clip)
 		{
@@ -725,8 +725,8 @@ public class DialogThreeLine : FsmStateAction
 		int npcId = chatdata[_chatIdx].NPCID;
 		int playerId = chatdata[_chatIdx].PlayerID;
 
-		goNPC.SetActive((0 == npcId ? false : true));
-		goPlayer.SetActive((0 == playerId ? false : true));
+		goNPC.SetActive(0 != npcId);
+		goPlayer.SetActive(0 != playerId);
 
 		ImgPosition();
 

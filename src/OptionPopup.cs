@@ -813,10 +813,10 @@ public class OptionPopup : MonoBehaviour
     /// </summary>
     private void setLogoutButton()
     {
-        bool isConnectFaceBook = STPlayDraveLioHandler.Instance.GetChannelIDFacebook() != null ? true : false;
-        bool isConnectNaver = STPlayDraveLioHandler.Instance.GetChannelIDEveryFenreto() != null ? true : false;
-        bool isConnectGoogle = STPlayDraveLioHandler.Instance.GetChannelIDGooglePlus() != null ? true : false;
-        bool isConnectApple = STPlayDraveLioHandler.Instance.GetChannelIDAppleGameCenter() != null ? true : false;
+        bool isConnectFaceBook = STPlayDraveLioHandler.Instance.GetChannelIDFacebook() != null;
+        bool isConnectNaver = STPlayDraveLioHandler.Instance.GetChannelIDEveryFenreto() != null;
+        bool isConnectGoogle = STPlayDraveLioHandler.Instance.GetChannelIDGooglePlus() != null;
+        bool isConnectApple = STPlayDraveLioHandler.Instance.GetChannelIDAppleGameCenter() != null;
 
         if (isConnectFaceBook || isConnectNaver || isConnectGoogle || isConnectApple)
         {

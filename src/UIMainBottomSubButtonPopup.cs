@@ -58,18 +58,18 @@ public class UIMainBottomSubButtonPopup : MonoBehaviour
         {
             // For example, 5 buttons give 3 per row.
             line = 2;
-            grid.maxPerLine = Mathf.CeilToInt((float)activeButtonCount / (float)line);
+            grid.maxPerLine = Mathf.CeilToInt((float)activeButtonCount / line);
         }
         else if (activeButtonCount <= 9)
         {
             line = 3;
-            grid.maxPerLine = Mathf.CeilToInt((float)activeButtonCount / (float)line);
+            grid.maxPerLine = Mathf.CeilToInt((float)activeButtonCount / line);
         }
         else
         {
             // From 10 buttons the columns stay at 4 and the rows grow, so 10 buttons give 3 rows.
             grid.maxPerLine = 4;
-            line = Mathf.CeilToInt((float)activeButtonCount / (float)grid.maxPerLine);
+            line = Mathf.CeilToInt((float)activeButtonCount / grid.maxPerLine);
         }
 
         grid.Reposition();
