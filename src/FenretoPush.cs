@@ -79,8 +79,7 @@ public class FenretoPush : MonoBehaviour
                 return;
             }
 
-            ProtocolGetPushAllow.Res pushAllowRes = JsonParse.Deserialize<ProtocolGetPushAllow.Res>(res);
-            ret(pushAllowRes);
+            ret(JsonParse.Deserialize<ProtocolGetPushAllow.Res>(res));
         }));
     }
 
@@ -133,8 +132,7 @@ public class FenretoPush : MonoBehaviour
                 return;
             }
 
-            ProtocolSetPushAllow.Res SetpushAllowRes = JsonParse.Deserialize<ProtocolSetPushAllow.Res>(res);
-            ret(SetpushAllowRes);
+            ret(JsonParse.Deserialize<ProtocolSetPushAllow.Res>(res));
         }));
     }
     #endregion

@@ -85,22 +85,20 @@ public partial class HttpGameServer : MonoBehaviour, IPostable
     }
     public static void GetInviteRewards(Action<ProtocolGetInviteRewards.Res> ret)
     {
-        // This key is sent to the server exactly as written. It differs in casing from the key in
-        // GetInviteMessage, so copy each one exactly and do not make them match.
-        string key = "inviteCodeReward";
         ProtocolGetInviteRewards.Req protocol = new ProtocolGetInviteRewards.Req();
 
-        protocol.key = key;
+        // This key is sent to the server exactly as written. It differs in casing from the key in
+        // GetInviteMessage, so copy each one exactly and do not make them match.
+        protocol.key = "inviteCodeReward";
 
         ProtocolGetInviteRewards.Request(protocol, ret);
     }
     public static void GetInviteMessage(Action<ProtocolGetInviteMessage.Res> ret)
     {
-        // This key is sent exactly as written. Its casing differs from "inviteCodeReward".
-        string key = "InviteCodeMsg";
         ProtocolGetInviteMessage.Req protocol = new ProtocolGetInviteMessage.Req();
 
-        protocol.key = key;
+        // This key is sent exactly as written. Its casing differs from "inviteCodeReward".
+        protocol.key = "InviteCodeMsg";
 
         ProtocolGetInviteMessage.Request(protocol, ret);
     }

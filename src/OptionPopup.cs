@@ -267,8 +267,7 @@ public class OptionPopup : MonoBehaviour
     /// </summary>
     private int GetSelectIndexByBool(bool value)
     {
-        int selectIndex = value ? 0 : 1;
-        return selectIndex;
+        return value ? 0 : 1;
     }
 
     /// <summary>
@@ -302,8 +301,7 @@ public class OptionPopup : MonoBehaviour
 
     private bool GetBoolByString(string name, string trueValue)
     {
-        bool result = name.Contains(trueValue);
-        return result;
+        return name.Contains(trueValue);
     }
 
 
@@ -667,7 +665,6 @@ public class OptionPopup : MonoBehaviour
         int id = GetIndexByStringArray(name, CHILD_NAMES_HIGH_AND_LOW);
         if (id == -1) return;
 
-        bool enable = GetBoolBySelectIndex(id);
         m_cRevkakaoMsg.Select(_arg.gameObject);
 
         // KaKao Disable 정책.
@@ -899,63 +896,41 @@ public class OptionPopup : MonoBehaviour
         {
             if (m_bGuestLogin)
             {
-                string message1 = StringTable.Get("Msg_Guest_CannotLogout");
-                bool choice1 = true;
-                string choiceATitle1 = StringTable.Get("Confirm");
-                string choiceBTitle1 = StringTable.Get("Cancel");
-
-                System.Action okClickCallBack1 = () =>
-                {
-                    HttpGameServer.RequestPlayerWithDraw(
-                        useLoading: true,
-                        callback: (HttpGameServer.ProtocolPlayerWithDraw.Res res) => 
-                        {
-                            OptionManager.Instance.LogOut();
-                        });
-                };
-
-
-                MessageBox.Show(null, message1, choice1, choiceATitle1, choiceBTitle1,
-                                okClickCallBack1, null, MessageBox.PopupDepth.RefPrefab);
+                MessageBox.Show(null, StringTable.Get("Msg_Guest_CannotLogout"), true, StringTable.Get("Confirm"), StringTable.Get("Cancel"),
+                                () =>
+                                {
+                                    HttpGameServer.RequestPlayerWithDraw(
+                                        useLoading: true,
+                                        callback: (HttpGameServer.ProtocolPlayerWithDraw.Res res) => 
+                                        {
+                                            OptionManager.Instance.LogOut();
+                                        });
+                                }, null, MessageBox.PopupDepth.RefPrefab);
             }
             else
             {
-                string message2 = StringTable.Get("Msg_Logout");
-                bool choice2 = true;
-                string choiceATitle2 = StringTable.Get("Confirm");
-                string choiceBTitle2 = StringTable.Get("Cancel");
-                System.Action okClickCallBack2 = () => {
+                MessageBox.Show(null, StringTable.Get("Msg_Logout"), true, StringTable.Get("Confirm"), StringTable.Get("Cancel"), () => {
                     OptionManager.Instance.LogOut();
-                };
-
-                MessageBox.Show(null, message2, choice2, choiceATitle2, choiceBTitle2, okClickCallBack2, null, MessageBox.PopupDepth.RefPrefab);
+                }, null, MessageBox.PopupDepth.RefPrefab);
             }
         }
         // Refreshes the stored account connection info before reading it, so a guest gets the
         // withdrawal question meant for guests.
         if (_arg.gameObject.name.Contains("OUT"))
         {
-            GlobalEnums.eUserAccountConnectionInfo userConnectionInfo = GlobalEnums.eUserAccountConnectionInfo.eGuest;
             DummyDataManager.Instance.setUserAccountConnectionInfo();
-            userConnectionInfo = DummyDataManager.Instance.getUserAccountConnectionInfo();
+            GlobalEnums.eUserAccountConnectionInfo userConnectionInfo = DummyDataManager.Instance.getUserAccountConnectionInfo();
 
-            string title3 = StringTable.Get("Popup_GameWithdrawal_Ask");
-            string message3 = StringTable.Get("Popup_GameWithdrawal");
+            string message = StringTable.Get("Popup_GameWithdrawal");
 
             if (userConnectionInfo == GlobalEnums.eUserAccountConnectionInfo.eGuest)
             {
-                message3 = StringTable.Get("Msg_AskWithdrawal");
+                message = StringTable.Get("Msg_AskWithdrawal");
             }
 
-            bool choice3 = true;
-            string choiceATitle3 = StringTable.Get("Confirm");
-            string choiceBTitle3 = StringTable.Get("Cancel");
-
-            System.Action okClickCallBack3 = () => {
+            MessageBox.Show(StringTable.Get("Popup_GameWithdrawal_Ask"), message, true, StringTable.Get("Confirm"), StringTable.Get("Cancel"), () => {
                 OptionManager.Instance.GameWithdrawal();
-            };
-
-            MessageBox.Show(title3, message3, choice3, choiceATitle3, choiceBTitle3, okClickCallBack3, null, MessageBox.PopupDepth.RefPrefab);
+            }, null, MessageBox.PopupDepth.RefPrefab);
         }
         // The download panel opens only when both the bundle count and the total size are
         // non-zero. Otherwise a download-complete message is shown.
@@ -971,21 +946,11 @@ public class OptionPopup : MonoBehaviour
             if (needsToDownload)
             {
                 // The download panel is a sibling of this popup, found under the popup's parent.
-                GameObject IncrementalDownload = gameObject.transform.parent.FindChild("IncrementalDownload").gameObject;
-                IncrementalDownload.SetActive(true);
+                gameObject.transform.parent.FindChild("IncrementalDownload").gameObject.SetActive(true);
             }
             else
             {
-                string title4 = StringTable.Get("Gmt_Title_Download_Complete");
-                string message4 = StringTable.Get("Gmt_Dialog_Download_Complete");
-
-                bool choice4 = true;
-
-                System.Action okClickCallBack4 = () =>
-                                                 {
-                                                 };
-
-                MessageBox.Show(title4, message4, choice4, okClickCallBack4, MessageBox.PopupDepth.RefPrefab);
+                MessageBox.Show(StringTable.Get("Gmt_Title_Download_Complete"), StringTable.Get("Gmt_Dialog_Download_Complete"), true, () => { }, MessageBox.PopupDepth.RefPrefab);
             }
         }
         if (_arg.gameObject.name.Contains("WebToon"))

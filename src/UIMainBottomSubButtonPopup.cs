@@ -85,8 +85,7 @@ public class UIMainBottomSubButtonPopup : MonoBehaviour
 
     protected GameObject GetButtonByName(string name)
     {
-        GameObject button = Util.ObjectFunc.GetGameObjectInGameObject(buttonsTransform.gameObject, name);
-        return button;
+        return Util.ObjectFunc.GetGameObjectInGameObject(buttonsTransform.gameObject, name);
     }
 
     protected void SetActiveButtonByName(string name, bool flag)
