@@ -66,8 +66,8 @@ public class FenretoPush : MonoBehaviour
         req.serviceCode = NMConfiguration.GetGameCode();
         req.registrationId = GameClient.Instance.registrationID;
 
-        string jsonReq = string.Format("?userKey={0}&serviceCode={1}&registrationId={2}", req.userKey, req.serviceCode, req.registrationId);
-        string url = requestURL + jsonReq;
+        string query = string.Format("?userKey={0}&serviceCode={1}&registrationId={2}", req.userKey, req.serviceCode, req.registrationId);
+        string url = requestURL + query;
         Debug.Log("[PushAllow] get request url" + url);
 
         StartCoroutine(Request(url, delegate(string res) 

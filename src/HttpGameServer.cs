@@ -260,12 +260,11 @@ public partial class HttpGameServer : MonoBehaviour, IPostable
 
         ProtocolPostCount.Request(protocol, ret);
     }
-    public static void RequestPostList(string inTapType, long inPsn, Action<ProtocolPostList.Res> ret)
+    public static void RequestPostList(string inTabType, long inPsn, Action<ProtocolPostList.Res> ret)
     {
         ProtocolPostList.Req protocol = new ProtocolPostList.Req();
 
-        // The caller's inTapType is stored as tabType. psn is passed through unchanged.
-        protocol.tabType = inTapType;
+        protocol.tabType = inTabType;
         protocol.psn = inPsn;
 
         ProtocolPostList.Request(protocol, ret);
@@ -670,14 +669,14 @@ public partial class HttpGameServer : MonoBehaviour, IPostable
         });
     }
 
-    public static void RequestCheckRankReward(Action<ProtocolCheckRankReward.Res> res)
+    public static void RequestCheckRankReward(Action<ProtocolCheckRankReward.Res> ret)
     {
         ProtocolCheckRankReward.Req protocol = new ProtocolCheckRankReward.Req();
         // rankMode is not a parameter. It always comes from the current user's
         // BattleNormalLeagueGrade, so that must be set before this call.
         protocol.rankMode = DummyDataManager.Instance.GameUser.BattleNormalLeagueGrade;
 
-        ProtocolCheckRankReward.Request(protocol, res);
+        ProtocolCheckRankReward.Request(protocol, ret);
     }
 
     public static void RequestRankReward(string rankMode, long ranking, Action<ProtocolRankReward.Res> ret)
